@@ -61,11 +61,10 @@ namespace link
 
         public Link()
         {
-            // The executable's folder is everything before the last backslash: "C:\line\link.exe"
-            // gives "C:\line". With no backslash, LastIndexOf returns -1 and Substring throws
-            // ArgumentOutOfRangeException.
+            // The executable's folder is everything before the last directory separator:
+            // "C:\line\link.exe" gives "C:\line", and "/opt/line/link.exe" gives "/opt/line".
             string si = Application.ExecutablePath;
-            int fi = si.LastIndexOf('\\');
+            int fi = si.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             si = si.Substring(0, fi);
             // The start path is assigned before configDataIni is built and before
             // InitializeComponent, so every later configuration read happens after it is set.
