@@ -116,9 +116,9 @@ namespace link
             amendatorydata=configini.getAmendatoryConfigIni();
             // Each scanner position is read separately into its own LaserInfo, which feeds the
             // left, right and front control groups below.
-            leftlaserinfo = configini.getlaserinfo(LaserPosition.left);
-            rightlaserinfo = configini.getlaserinfo(LaserPosition.right);
-            frontlaserinfo = configini.getlaserinfo(LaserPosition.front);
+            leftlaserinfo = configini.getlaserinfo(LaserPosition.Left);
+            rightlaserinfo = configini.getlaserinfo(LaserPosition.Right);
+            frontlaserinfo = configini.getlaserinfo(LaserPosition.Front);
             //站属性
             textBoxStationName.Text = stationinf.StationName;
             textBoxStationAdd.Text = stationinf.StationAdd;
