@@ -106,6 +106,10 @@ namespace link.Tests
         public void Dispose()
         {
             Form.Dispose();
+            // Let the finalizer free the drawing objects that Mono leaves to it while no window
+            // draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
