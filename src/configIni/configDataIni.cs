@@ -9,7 +9,8 @@ namespace configIni
     /// <summary>
     /// Reads every group of settings from appConfig.ini in the given folder, and saves the groups
     /// that the form does not write itself. A getter reads the same section and key that the
-    /// form's own writes use for that member. A missing key reads as empty, 0 or false.
+    /// form's own writes use for that member. A missing key, or a number that does not parse, reads
+    /// as empty, 0 or false.
     /// </summary>
     public class configDataIni
     {
