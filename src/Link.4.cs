@@ -8,12 +8,30 @@ namespace link
 	public partial class Link : Form
 	{
 		/// <summary>
-		/// Saves every setting on the form. The INI keys are written one by one in this order, so
-		/// if an int.Parse below throws on empty or non-numeric text, the keys written before it
-		/// stay changed, the later ones are not written, and no success message appears.
+		/// Saves every setting on the form. Every number box is checked before the first INI key
+		/// is written, so empty or non-numeric text shows 保存失败 and writes nothing.
 		/// </summary>
 		private void button1_Click(object sender, EventArgs e)
 		{
+			// The offsets of curtains 1 and 2 are not checked: they are set to half the width below.
+			int parsed;
+			foreach (TextBox box in new TextBox[]
+			{
+				this.textBoxGzCountOfXiao, this.textBoxGzjjOfXiao, this.textBoxZeroHeightOfXiao, this.textBoxLowestOfXiao, this.textBoxHighestOfXiao,
+				this.textBoxNotEffectivePointsOfXiao, this.textBoxMinPointsOfGuan, this.textBoxMostPointsOfQian, this.textBoxDistBtGmAndGd,
+				this.textBoxGm1Count, this.textBoxGm1Jj, this.textBoxGm2Count, this.textBoxGm2Jj,
+				this.textBoxGm3Count, this.textBoxGm3Jj, this.textBoxGm3Offset, this.textBoxGm4Count, this.textBoxGm4Jj, this.textBoxGm4Offset,
+				this.textBoxGm5Count, this.textBoxGm5Jj, this.textBoxGm5Offset, this.textBoxGm6Count, this.textBoxGm6Jj, this.textBoxGm6Offset,
+				this.textBoxGm7Count, this.textBoxGm7Jj, this.textBoxGm7Offset, this.textBoxGm8Count, this.textBoxGm8Jj, this.textBoxGm8Offset,
+				this.textBoxLaserOffset
+			})
+			{
+				if (!int.TryParse(box.Text, out parsed))
+				{
+					MessageBox.Show("保存失败");
+					return;
+				}
+			}
 			// Curtains 1 and 2 always get half the width as their offset, so any value typed into
 			// their offset boxes is replaced on save. The cast and the division both truncate:
 			// 2501 becomes 1250. This must match numericUpDown1_ValueChanged_1.

@@ -159,12 +159,13 @@ namespace link
                 info.RemoveDriverWeight = this.checkBoxDriverWeight.Checked;
                 info.saveResultToCd = this.checkBoxSaveCdSql.Checked;
                 info.printDlZbzl = this.checkBoxPrintDlZbzl.Checked;
-                // The axle-load data is saved before the wait time is parsed. Non-numeric
-                // wait-time text therefore shows 保存失败 even though this data was already written.
+                // The wait time is parsed before the axle-load data is saved, so non-numeric
+                // wait-time text shows 保存失败 and nothing is written.
+                int waitTime = int.Parse(this.textBoxWaitZbzlTime.Text);
                 this.configini.saveZbzlConfigData(info);
                 // Parse and then ToString turn the text into plain digits, e.g. "030" becomes
-                // "30". Empty text throws and skips the write.
-                INIIO.WritePrivateProfileString("background", "等待轴重完成时间", int.Parse(this.textBoxWaitZbzlTime.Text).ToString(), @".\appConfig.ini");
+                // "30".
+                INIIO.WritePrivateProfileString("background", "等待轴重完成时间", waitTime.ToString(), @".\appConfig.ini");
                 MessageBox.Show("保存成功");
             }
             catch
@@ -406,11 +407,12 @@ namespace link
         }
         private void buttonSaveTestMethod_Click(object sender, EventArgs e)
         {
-            // Keys are written in the order below. A throw stops at that key, so earlier keys keep
-            // their new values and later keys keep their old ones. Any combo with no selection is
+            // Keys are written in the order below, after the one number is parsed, so text that
+            // is no number throws before any key is written. Any combo with no selection is
             // written as "-1".
             try
             {
+                int simpleCaculateXz = int.Parse(this.textBoxSimpleCacuXz.Text);
                 //监测区域
                 INIIO.WritePrivateProfileString("measure", "area", this.comboBoxArea.SelectedIndex.ToString(), @".\appConfig.ini");
                 // 获取车辆信息   
@@ -499,9 +501,8 @@ namespace link
                 //简化计算量
                 INIIO.WritePrivateProfileString("background", "简化计算量", this.checkBoxSimpleCaculate.Checked?"Y":"N", @".\appConfig.ini");
                 // int.Parse allows surrounding spaces and leading zeros, so " 050" is stored as
-                // "50". Non-numeric text throws here, after every key above has already been
-                // written and before the big-angle and trailer-width keys.
-                INIIO.WritePrivateProfileString("background", "简化计算量限值", int.Parse(this.textBoxSimpleCacuXz.Text).ToString(), @".\appConfig.ini");
+                // "50".
+                INIIO.WritePrivateProfileString("background", "简化计算量限值", simpleCaculateXz.ToString(), @".\appConfig.ini");
                 //大角度补偿
                 INIIO.WritePrivateProfileString("补偿参数", "biganglelimitx", this.textBoxBigAngleLimitX.Text, @".\appConfig.ini");
                 // The four big-angle values are written as typed, whether or not the big-angle
@@ -509,8 +510,7 @@ namespace link
                 INIIO.WritePrivateProfileString("补偿参数", "biganglelimity", this.textBoxBigAngleLimitY.Text, @".\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "biganglek", this.textBoxBigAngleK.Text, @".\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "bigangleb", this.textBoxBigAngleB.Text, @".\appConfig.ini");
-                // The on/off flag is written after its parameters, so a throw in the lines above
-                // leaves the old flag unchanged.
+                // The on/off flag is written after its parameters.
                 INIIO.WritePrivateProfileString("补偿参数", "bigangle", this.checkBoxBigAngle.Checked?"Y":"N", @".\appConfig.ini");
                 //挂车宽度补偿参数
                 INIIO.WritePrivateProfileString("补偿参数", "挂车宽度补偿参数", this.textBoxGcWidthBc.Text, @".\appConfig.ini");

@@ -135,49 +135,43 @@ namespace link.Tests
         }
 
         [Fact]
-        public void ACurtainSaveStoppedByTextThatIsNoNumberKeepsWhatWentBefore()
+        public void ACurtainSaveWithTextThatIsNoNumberWritesNothing()
         {
+            string shipped = File.ReadAllText(Window.Ini);
             using (Window w = new Window())
             {
                 w.Get<NumericUpDown>("numericUpDown1").Value = 5000;
                 w.Type("comboBoxGm2Com", "COM2");
-                w.Type("comboBoxGm3Com", "COM3");
                 w.Type("textBoxGm3Count", "abc");
-                w.Type("comboBoxLaserCom", "COM1");
-                Assert.Throws<FormatException>(() => w.Click("button1"));
+                Assert.Equal("保存失败", w.Click("button1"));
             }
-            Assert.Equal(5000, Window.Saved.getbackgroudConfigIni().WIDTH);
-            Assert.Equal("COM2", Window.Saved.getGmConfigIni(2).GMCOM);
-            Assert.Equal("COM9", Window.Saved.getGmConfigIni(3).GMCOM);
-            Assert.Equal("COM15", Window.Saved.getLaserConfigIni().LASERCOM);
+            Assert.Equal(shipped, File.ReadAllText(Window.Ini));
         }
 
         [Fact]
-        public void AMeasuringSaveStoppedByTextThatIsNoNumberKeepsWhatWentBefore()
+        public void AMeasuringSaveWithTextThatIsNoNumberWritesNothing()
         {
+            string shipped = File.ReadAllText(Window.Ini);
             using (Window w = new Window())
             {
                 w.Get<ComboBox>("comboBoxArea").SelectedIndex = 1;
                 w.Type("textBoxSimpleCacuXz", "abc");
-                w.Type("textBoxBigAngleK", "9");
                 Assert.Equal("保存失败", w.Click("buttonSaveTestMethod"));
             }
-            Assert.Equal(1, Window.Saved.getbackgroudConfigIni().Area);
-            Assert.Equal(100, Window.Saved.getbackgroudConfigIni().simpleCaculateXz);
-            Assert.Equal(0, Window.Saved.getAmendatoryConfigIni().biganglek);
+            Assert.Equal(shipped, File.ReadAllText(Window.Ini));
         }
 
         [Fact]
-        public void AnAxleLoadSaveStoppedByAnEmptyWaitTimeKeepsTheAxleLoad()
+        public void AnAxleLoadSaveWithAnEmptyWaitTimeWritesNothing()
         {
+            string shipped = File.ReadAllText(Window.Ini);
             using (Window w = new Window())
             {
                 w.Type("textBoxStableTime", "15");
                 w.Type("textBoxWaitZbzlTime", "");
                 Assert.Equal("保存失败", w.Click("buttonSaveZbzl"));
             }
-            Assert.Equal(15, Window.Saved.getZbzlConfigIni().StatbleTime);
-            Assert.Equal(30, Window.Saved.getbackgroudConfigIni().WaitZzFinishedTime);
+            Assert.Equal(shipped, File.ReadAllText(Window.Ini));
         }
 
         [Fact]
