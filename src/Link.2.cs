@@ -502,7 +502,7 @@ namespace link
             // On a mismatch this shows its own message box before returning false, so callers only
             // need the result. Input must be non-null, because Regex.IsMatch throws
             // ArgumentNullException on null.
-            Regex reg = new Regex("^([0-9]+.){3}([0-9]+)$");
+            Regex reg = new Regex("^([0-9]+\\.){3}([0-9]+)$");
             if (!reg.IsMatch(input))
             {
                 MessageBox.Show("输入非有效的IP地址，正确输入如：192.168.0.161");
@@ -539,7 +539,7 @@ namespace link
             // Expects the same four-field layout that init_inf splits: baud with no leading zero,
             // a parity letter, data bits fixed at 8, and stop bits 1 or 2, e.g. "921600,N,8,1". It
             // shows a message box on failure.
-            Regex reg = new Regex("^([1-9][0-9]*),[N,O,E],8,[1-2]$");
+            Regex reg = new Regex("^([1-9][0-9]*),[NOE],8,[1-2]$");
             if (!reg.IsMatch(input))
             {
                 MessageBox.Show("输入非有效的串口配置字，正确输入如：921600,N,8,1");
