@@ -11,7 +11,7 @@ namespace link
 		/// Saves every setting on the form. Every number box is checked before the first INI key
 		/// is written, so empty or non-numeric text shows 保存失败 and writes nothing.
 		/// </summary>
-		private void button1_Click(object sender, EventArgs e)
+		private void buttonSaveGm_Click(object sender, EventArgs e)
 		{
 			// The offsets of curtains 1 and 2 are not checked: they are set to half the width below.
 			int parsed;
@@ -34,13 +34,13 @@ namespace link
 			}
 			// Curtains 1 and 2 always get half the width as their offset, so any value typed into
 			// their offset boxes is replaced on save. The cast and the division both truncate:
-			// 2501 becomes 1250. This must match numericUpDown1_ValueChanged_1.
-			int num = (int)this.numericUpDown1.Value;
+			// 2501 becomes 1250. This must match numericUpDownWidth_ValueChanged_1.
+			int num = (int)this.numericUpDownWidth.Value;
 			int num2 = num / 2;
 			this.textBoxGm1Offset.Text = num2.ToString();
 			this.textBoxGm2Offset.Text = num2.ToString();
 			// Stores the raw decimal value, not the truncated integer used for the offsets.
-			INIIO.WritePrivateProfileString("background", "width", this.numericUpDown1.Value.ToString(), ".\\appConfig.ini");
+			INIIO.WritePrivateProfileString("background", "width", this.numericUpDownWidth.Value.ToString(), ".\\appConfig.ini");
 			// Any state other than TCP checked is stored as "485".
 			INIIO.WritePrivateProfileString("光幕配置信息", "光幕通讯方式", this.radioButtonLSMC_TCP.Checked ? "TCP" : "485", ".\\appConfig.ini");
 			INIIO.WritePrivateProfileString("光幕配置信息", "光幕宽高控制器IP", this.textBoxLsmcWHControllerIP.Text, ".\\appConfig.ini");
@@ -240,16 +240,16 @@ namespace link
 				this.checkBoxSimpleCaculate.Checked = false;
 			}
 		}
-		private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+		private void numericUpDownWidth_ValueChanged(object sender, EventArgs e)
 		{
 		}
 		/// <summary>
 		/// This is the handler that keeps the curtain 1 and 2 offsets at half the width while the
 		/// value changes. It uses the same truncating math as the save.
 		/// </summary>
-		private void numericUpDown1_ValueChanged_1(object sender, EventArgs e)
+		private void numericUpDownWidth_ValueChanged_1(object sender, EventArgs e)
 		{
-			int num = (int)this.numericUpDown1.Value;
+			int num = (int)this.numericUpDownWidth.Value;
 			int num2 = num / 2;
 			this.textBoxGm1Offset.Text = num2.ToString();
 			this.textBoxGm2Offset.Text = num2.ToString();

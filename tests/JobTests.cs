@@ -246,7 +246,7 @@ namespace link.Tests
         {
             using (Window w = new Window())
             {
-                w.Get<NumericUpDown>("numericUpDown1").Value = 4001;
+                w.Get<NumericUpDown>("numericUpDownWidth").Value = 4001;
                 Assert.Equal("2000", w.Get<TextBox>("textBoxGm2Offset").Text);
                 w.Get<RadioButton>("radioButtonLSMC_TCP").Checked = true;
                 w.Type("textBoxLsmcLControllerPort", "4100");
@@ -255,7 +255,7 @@ namespace link.Tests
                 w.Type("textBoxGm8Offset", "80");
                 w.Type("textBoxGzjjOfXiao", "012");
                 w.Get<CheckBox>("checkBoxLaserIsUsed").Checked = true;
-                Assert.Equal("保存成功", w.Click("button1"));
+                Assert.Equal("保存成功", w.Click("buttonSaveGm"));
             }
             configIni.configDataIni saved = Window.Saved;
             Assert.Equal(4001, saved.getbackgroudConfigIni().WIDTH);
@@ -270,7 +270,7 @@ namespace link.Tests
             using (Window again = new Window())
             {
                 Assert.True(again.Get<RadioButton>("radioButtonLSMC_TCP").Checked);
-                Assert.Equal(4001, again.Get<NumericUpDown>("numericUpDown1").Value);
+                Assert.Equal(4001, again.Get<NumericUpDown>("numericUpDownWidth").Value);
             }
         }
     }

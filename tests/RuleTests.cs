@@ -140,10 +140,10 @@ namespace link.Tests
             string shipped = File.ReadAllText(Window.Ini);
             using (Window w = new Window())
             {
-                w.Get<NumericUpDown>("numericUpDown1").Value = 5000;
+                w.Get<NumericUpDown>("numericUpDownWidth").Value = 5000;
                 w.Type("comboBoxGm2Com", "COM2");
                 w.Type("textBoxGm3Count", "abc");
-                Assert.Equal("保存失败", w.Click("button1"));
+                Assert.Equal("保存失败", w.Click("buttonSaveGm"));
             }
             Assert.Equal(shipped, File.ReadAllText(Window.Ini));
         }
@@ -180,7 +180,7 @@ namespace link.Tests
             using (Window w = new Window())
             {
                 w.Type("textBoxGm1Offset", "7");
-                Assert.Equal("保存成功", w.Click("button1"));
+                Assert.Equal("保存成功", w.Click("buttonSaveGm"));
                 Assert.Equal("1500", w.Get<TextBox>("textBoxGm1Offset").Text);
             }
             Assert.Equal(1500, Window.Saved.getGmConfigIni(1).Offset);
