@@ -35,10 +35,9 @@ namespace link
 			// Curtains 1 and 2 always get half the width as their offset, so any value typed into
 			// their offset boxes is replaced on save. The cast and the division both truncate:
 			// 2501 becomes 1250. This must match numericUpDownWidth_ValueChanged_1.
-			int num = (int)this.numericUpDownWidth.Value;
-			int num2 = num / 2;
-			this.textBoxGm1Offset.Text = num2.ToString();
-			this.textBoxGm2Offset.Text = num2.ToString();
+			int halfWidth = (int)this.numericUpDownWidth.Value / 2;
+			this.textBoxGm1Offset.Text = halfWidth.ToString();
+			this.textBoxGm2Offset.Text = halfWidth.ToString();
 			// Stores the raw decimal value, not the truncated integer used for the offsets.
 			INIIO.WritePrivateProfileString("background", "width", this.numericUpDownWidth.Value.ToString(), ".\\appConfig.ini");
 			// Any state other than TCP checked is stored as "485".
@@ -51,16 +50,7 @@ namespace link
 			INIIO.WritePrivateProfileString("销轴距光幕配置信息", "是否使用", this.checkBoxXzj.Checked ? "Y" : "N", ".\\appConfig.ini");
 			// The serial settings are stored as one comma-joined string in the order baud, check
 			// bit, data bits, stop bits.
-			INIIO.WritePrivateProfileString("销轴距光幕配置信息", "配置字", string.Concat(new string[]
-			{
-				this.comboBoxXzjBaudrate.Text,
-				",",
-				this.comboBoxXzjCheckbit.Text,
-				",",
-				this.comboBoxXzjDatabit.Text,
-				",",
-				this.comboBoxXzjStopbit.Text
-			}), ".\\appConfig.ini");
+			INIIO.WritePrivateProfileString("销轴距光幕配置信息", "配置字", this.comboBoxXzjBaudrate.Text + "," + this.comboBoxXzjCheckbit.Text + "," + this.comboBoxXzjDatabit.Text + "," + this.comboBoxXzjStopbit.Text, ".\\appConfig.ini");
 			// Parsing and then formatting the number trims spaces and leading zeros, and rejects
 			// non-integers before anything is written for this key.
 			INIIO.WritePrivateProfileString("销轴距光幕配置信息", "光幕光轴数", int.Parse(this.textBoxGzCountOfXiao.Text).ToString(), ".\\appConfig.ini");
@@ -73,16 +63,7 @@ namespace link
 			INIIO.WritePrivateProfileString("销轴距光幕配置信息", "牵最多遮挡点数", int.Parse(this.textBoxMostPointsOfQian.Text).ToString(), ".\\appConfig.ini");
 			INIIO.WritePrivateProfileString("销轴距光幕配置信息", "光幕与轴距的水平距离", int.Parse(this.textBoxDistBtGmAndGd.Text).ToString(), ".\\appConfig.ini");
 			this.gmdata1.GMCOM = this.comboBoxGm1Com.Text;
-			this.gmdata1.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm1Buadrate.Text,
-				",",
-				this.comboBoxGm1Checkrate.Text,
-				",",
-				this.comboBoxGm1Databit.Text,
-				",",
-				this.comboBoxGm1Stopbit.Text
-			});
+			this.gmdata1.COMSTRING = this.comboBoxGm1Buadrate.Text + "," + this.comboBoxGm1Checkrate.Text + "," + this.comboBoxGm1Databit.Text + "," + this.comboBoxGm1Stopbit.Text;
 			this.gmdata1.GzCount = int.Parse(this.textBoxGm1Count.Text);
 			this.gmdata1.Gzjj = int.Parse(this.textBoxGm1Jj.Text);
 			// This reads the box that was just overwritten with half the width, not the user's
@@ -91,64 +72,28 @@ namespace link
 			this.gmdata1.WrongPoints = this.textBoxGm1WrongPoints.Text;
 			this.configini.saveGmConfigIni(1, this.gmdata1);
 			this.gmdata2.GMCOM = this.comboBoxGm2Com.Text;
-			this.gmdata2.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm2Buadrate.Text,
-				",",
-				this.comboBoxGm2Checkrate.Text,
-				",",
-				this.comboBoxGm2Databit.Text,
-				",",
-				this.comboBoxGm2Stopbit.Text
-			});
+			this.gmdata2.COMSTRING = this.comboBoxGm2Buadrate.Text + "," + this.comboBoxGm2Checkrate.Text + "," + this.comboBoxGm2Databit.Text + "," + this.comboBoxGm2Stopbit.Text;
 			this.gmdata2.GzCount = int.Parse(this.textBoxGm2Count.Text);
 			this.gmdata2.Gzjj = int.Parse(this.textBoxGm2Jj.Text);
 			this.gmdata2.Offset = int.Parse(this.textBoxGm2Offset.Text);
 			this.gmdata2.WrongPoints = this.textBoxGm2WrongPoints.Text;
 			this.configini.saveGmConfigIni(2, this.gmdata2);
 			this.gmdata3.GMCOM = this.comboBoxGm3Com.Text;
-			this.gmdata3.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm3Buadrate.Text,
-				",",
-				this.comboBoxGm3Checkrate.Text,
-				",",
-				this.comboBoxGm3Databit.Text,
-				",",
-				this.comboBoxGm3Stopbit.Text
-			});
+			this.gmdata3.COMSTRING = this.comboBoxGm3Buadrate.Text + "," + this.comboBoxGm3Checkrate.Text + "," + this.comboBoxGm3Databit.Text + "," + this.comboBoxGm3Stopbit.Text;
 			this.gmdata3.GzCount = int.Parse(this.textBoxGm3Count.Text);
 			this.gmdata3.Gzjj = int.Parse(this.textBoxGm3Jj.Text);
 			this.gmdata3.Offset = int.Parse(this.textBoxGm3Offset.Text);
 			this.gmdata3.WrongPoints = this.textBoxGm3WrongPoints.Text;
 			this.configini.saveGmConfigIni(3, this.gmdata3);
 			this.gmdata4.GMCOM = this.comboBoxGm4Com.Text;
-			this.gmdata4.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm4Buadrate.Text,
-				",",
-				this.comboBoxGm4Checkrate.Text,
-				",",
-				this.comboBoxGm4Databit.Text,
-				",",
-				this.comboBoxGm4Stopbit.Text
-			});
+			this.gmdata4.COMSTRING = this.comboBoxGm4Buadrate.Text + "," + this.comboBoxGm4Checkrate.Text + "," + this.comboBoxGm4Databit.Text + "," + this.comboBoxGm4Stopbit.Text;
 			this.gmdata4.GzCount = int.Parse(this.textBoxGm4Count.Text);
 			this.gmdata4.Gzjj = int.Parse(this.textBoxGm4Jj.Text);
 			this.gmdata4.Offset = int.Parse(this.textBoxGm4Offset.Text);
 			this.gmdata4.WrongPoints = this.textBoxGm4WrongPoints.Text;
 			this.configini.saveGmConfigIni(4, this.gmdata4);
 			this.gmdata5.GMCOM = this.comboBoxGm5Com.Text;
-			this.gmdata5.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm5Buadrate.Text,
-				",",
-				this.comboBoxGm5Checkrate.Text,
-				",",
-				this.comboBoxGm5Databit.Text,
-				",",
-				this.comboBoxGm5Stopbit.Text
-			});
+			this.gmdata5.COMSTRING = this.comboBoxGm5Buadrate.Text + "," + this.comboBoxGm5Checkrate.Text + "," + this.comboBoxGm5Databit.Text + "," + this.comboBoxGm5Stopbit.Text;
 			this.gmdata5.GzCount = int.Parse(this.textBoxGm5Count.Text);
 			this.gmdata5.Gzjj = int.Parse(this.textBoxGm5Jj.Text);
 			this.gmdata5.Offset = int.Parse(this.textBoxGm5Offset.Text);
@@ -157,48 +102,21 @@ namespace link
 			this.gmdata5.WrongPoints = "";
 			this.configini.saveGmConfigIni(5, this.gmdata5);
 			this.gmdata6.GMCOM = this.comboBoxGm6Com.Text;
-			this.gmdata6.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm6Buadrate.Text,
-				",",
-				this.comboBoxGm6Checkrate.Text,
-				",",
-				this.comboBoxGm6Databit.Text,
-				",",
-				this.comboBoxGm6Stopbit.Text
-			});
+			this.gmdata6.COMSTRING = this.comboBoxGm6Buadrate.Text + "," + this.comboBoxGm6Checkrate.Text + "," + this.comboBoxGm6Databit.Text + "," + this.comboBoxGm6Stopbit.Text;
 			this.gmdata6.GzCount = int.Parse(this.textBoxGm6Count.Text);
 			this.gmdata6.Gzjj = int.Parse(this.textBoxGm6Jj.Text);
 			this.gmdata6.Offset = int.Parse(this.textBoxGm6Offset.Text);
 			this.gmdata6.WrongPoints = "";
 			this.configini.saveGmConfigIni(6, this.gmdata6);
 			this.gmdata7.GMCOM = this.comboBoxGm7Com.Text;
-			this.gmdata7.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm7Buadrate.Text,
-				",",
-				this.comboBoxGm7Checkrate.Text,
-				",",
-				this.comboBoxGm7Databit.Text,
-				",",
-				this.comboBoxGm7Stopbit.Text
-			});
+			this.gmdata7.COMSTRING = this.comboBoxGm7Buadrate.Text + "," + this.comboBoxGm7Checkrate.Text + "," + this.comboBoxGm7Databit.Text + "," + this.comboBoxGm7Stopbit.Text;
 			this.gmdata7.GzCount = int.Parse(this.textBoxGm7Count.Text);
 			this.gmdata7.Gzjj = int.Parse(this.textBoxGm7Jj.Text);
 			this.gmdata7.Offset = int.Parse(this.textBoxGm7Offset.Text);
 			this.gmdata7.WrongPoints = "";
 			this.configini.saveGmConfigIni(7, this.gmdata7);
 			this.gmdata8.GMCOM = this.comboBoxGm8Com.Text;
-			this.gmdata8.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxGm8Buadrate.Text,
-				",",
-				this.comboBoxGm8Checkrate.Text,
-				",",
-				this.comboBoxGm8Databit.Text,
-				",",
-				this.comboBoxGm8Stopbit.Text
-			});
+			this.gmdata8.COMSTRING = this.comboBoxGm8Buadrate.Text + "," + this.comboBoxGm8Checkrate.Text + "," + this.comboBoxGm8Databit.Text + "," + this.comboBoxGm8Stopbit.Text;
 			this.gmdata8.GzCount = int.Parse(this.textBoxGm8Count.Text);
 			this.gmdata8.Gzjj = int.Parse(this.textBoxGm8Jj.Text);
 			this.gmdata8.Offset = int.Parse(this.textBoxGm8Offset.Text);
@@ -206,16 +124,7 @@ namespace link
 			this.configini.saveGmConfigIni(8, this.gmdata8);
 			this.laserrulerdata.LaserRulerIsUsed = this.checkBoxLaserIsUsed.Checked;
 			this.laserrulerdata.LASERCOM = this.comboBoxLaserCom.Text;
-			this.laserrulerdata.COMSTRING = string.Concat(new string[]
-			{
-				this.comboBoxLaserBuadrate.Text,
-				",",
-				this.comboBoxLaserCheckrate.Text,
-				",",
-				this.comboBoxLaserDatabit.Text,
-				",",
-				this.comboBoxLaserStopbit.Text
-			});
+			this.laserrulerdata.COMSTRING = this.comboBoxLaserBuadrate.Text + "," + this.comboBoxLaserCheckrate.Text + "," + this.comboBoxLaserDatabit.Text + "," + this.comboBoxLaserStopbit.Text;
 			this.laserrulerdata.Offset = int.Parse(this.textBoxLaserOffset.Text);
 			this.configini.saveLaserConfigIni(this.laserrulerdata);
 			// Reached only when every field parsed.
@@ -249,10 +158,9 @@ namespace link
 		/// </summary>
 		private void numericUpDownWidth_ValueChanged_1(object sender, EventArgs e)
 		{
-			int num = (int)this.numericUpDownWidth.Value;
-			int num2 = num / 2;
-			this.textBoxGm1Offset.Text = num2.ToString();
-			this.textBoxGm2Offset.Text = num2.ToString();
+			int halfWidth = (int)this.numericUpDownWidth.Value / 2;
+			this.textBoxGm1Offset.Text = halfWidth.ToString();
+			this.textBoxGm2Offset.Text = halfWidth.ToString();
 		}
 		private void checkBoxBigAngle_CheckedChanged(object sender, EventArgs e)
 		{
