@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using configIni;
 using ini;
 using rod4plus;
 namespace link

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ini;
 using rod4plus;
-using configIni;
 namespace link
 {
     public partial class Link : Form
